@@ -264,9 +264,9 @@ namespace DVDLibraryManager
         {
             txtFolderName.Text = movie.FileName;
             m_OriginalMovieInformation = movie;
-            if (movie.MovieFileType == MovieInformation.FileType.EVO)
+            if (movie.MovieFileType == MovieInformation.FileType.DVD)
             {
-                // EVO entries are DVDMovieInformation objects, which carry the DVD ID fields.
+                // DVD entries are DVDMovieInformation objects, which carry the DVD ID fields.
                 DVDMovieInformation dvdMovie = movie as DVDMovieInformation;
                 txtDVDIDXMLFileName.Text = dvdMovie.DVDIDXMLFileName;
                 txtDVDID.Text = dvdMovie.DVDID;
@@ -293,14 +293,13 @@ namespace DVDLibraryManager
             {
                 txtDVDTitle.Text = Util.GetSuggestedMovieName(txtFolderName.Text);
             }
-            // Upper-casing lets the "FOLDER.JPG" and "COV" checks below match in any case. The
-            // stored path becomes upper-case too.
-            txtCoverArt.Text = txtCoverArt.Text.ToUpper();
+            // The "FOLDER.JPG" and "COV" checks below run on an upper-cased copy, so they match
+            // in any case. The stored path keeps its case.
             if (txtCoverArt.Text.Length > 0)
             {
                 // A folder.jpg path that no longer exists is replaced by the suggested name when
                 // that file exists. The flag is set so closing prompts for a save.
-                if (txtCoverArt.Text.IndexOf("FOLDER.JPG") >= 0)
+                if (txtCoverArt.Text.ToUpper().IndexOf("FOLDER.JPG") >= 0)
                 {
                     if (!File.Exists(txtCoverArt.Text))
                     {
@@ -316,7 +315,7 @@ namespace DVDLibraryManager
             }
             // Names starting with "COV" are loaded from a remote image server rather than from
             // disk.
-            if (txtCoverArt.Text.StartsWith("COV"))
+            if (txtCoverArt.Text.ToUpper().StartsWith("COV"))
             {
                 picCoverArt.ImageLocation = "http://image.allmusic.com/01/adg/" + txtCoverArt.Text;
             }
@@ -421,7 +420,7 @@ namespace DVDLibraryManager
             }
             Cursor = Cursors.WaitCursor;
             MovieMetaData metaData;
-            if (m_OriginalMovieInformation.MovieFileType == MovieInformation.FileType.EVO)
+            if (m_OriginalMovieInformation.MovieFileType == MovieInformation.FileType.DVD)
             {
                 metaData = new DVDMetaData();
             }
@@ -464,7 +463,7 @@ namespace DVDLibraryManager
                     metaData.Chapters.Add(c);
                 }
             }
-            if (m_OriginalMovieInformation.MovieFileType == MovieInformation.FileType.EVO)
+            if (m_OriginalMovieInformation.MovieFileType == MovieInformation.FileType.DVD)
             {
                 string msg = "";
 
@@ -848,11 +847,11 @@ namespace DVDLibraryManager
         {
             if (Properties.Settings.Default.CoverArtDefaultDirectory == OptionsForm.LocalFolder)
             {
-                return txtFolderName.Text + "\\folder.jpg";
+                return Path.Combine(txtFolderName.Text, "folder.jpg");
             }
             else
             {
-                return Properties.Settings.Default.CoverArtDefaultDirectory + "\\" + txtDVDTitle.Text + ".jpg";
+                return Path.Combine(Properties.Settings.Default.CoverArtDefaultDirectory, txtDVDTitle.Text + ".jpg");
             }
             
         }

@@ -88,6 +88,7 @@ namespace DVDLibraryManager
             this.tsbAdvanced = new System.Windows.Forms.ToolStripSplitButton();
             this.tsbToggerCoverArt = new System.Windows.Forms.ToolStripMenuItem();
             this.includeBluRayHDDVDAndVideosWindows7AndUpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.viewErrorLogToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsbSettings = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
@@ -533,7 +534,8 @@ namespace DVDLibraryManager
             // 
             this.tsbAdvanced.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsbToggerCoverArt,
-            this.includeBluRayHDDVDAndVideosWindows7AndUpToolStripMenuItem});
+            this.includeBluRayHDDVDAndVideosWindows7AndUpToolStripMenuItem,
+            this.viewErrorLogToolStripMenuItem});
             this.tsbAdvanced.Image = global::DVDLibraryManager.Properties.Resources.caution_config_48;
             this.tsbAdvanced.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbAdvanced.Name = "tsbAdvanced";
@@ -557,6 +559,13 @@ namespace DVDLibraryManager
             this.includeBluRayHDDVDAndVideosWindows7AndUpToolStripMenuItem.Size = new System.Drawing.Size(348, 22);
             this.includeBluRayHDDVDAndVideosWindows7AndUpToolStripMenuItem.Text = "Include Videos (one per folder)  (Windows 7 and up)";
             this.includeBluRayHDDVDAndVideosWindows7AndUpToolStripMenuItem.Click += new System.EventHandler(this.includeBluRayHDDVDAndVideosWindows7AndUpToolStripMenuItem_Click);
+            // 
+            // viewErrorLogToolStripMenuItem
+            // 
+            this.viewErrorLogToolStripMenuItem.Name = "viewErrorLogToolStripMenuItem";
+            this.viewErrorLogToolStripMenuItem.Size = new System.Drawing.Size(348, 22);
+            this.viewErrorLogToolStripMenuItem.Text = "View Error Log";
+            this.viewErrorLogToolStripMenuItem.Click += new System.EventHandler(this.viewErrorLogToolStripMenuItem_Click);
             // 
             // tsbSettings
             // 
@@ -720,6 +729,7 @@ namespace DVDLibraryManager
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
         private System.Windows.Forms.ToolStripMenuItem includeBluRayHDDVDAndVideosWindows7AndUpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tsbToggerCoverArt;
+        private System.Windows.Forms.ToolStripMenuItem viewErrorLogToolStripMenuItem;
 
     }
 }

@@ -100,7 +100,7 @@ namespace DVDLibraryManager
             // Only DVD entries have a DVDID and an ID XML file. For other kinds of entries these
             // two cells stay empty, and later code uses an empty DVDID to mean that the row has no
             // DVD cache file.
-            if (folder.MovieFileType == MovieFileType.DVD)
+            if (folder.MovieFileType == MovieInformation.FileType.DVD)
             {
                 DVDMovieInformation dvdMovie = folder as DVDMovieInformation;
                 row.Cells[colDVDIDXMLFile.Index].Value  = dvdMovie.DVDIDXMLFileName;
@@ -370,7 +370,7 @@ namespace DVDLibraryManager
                 DVDMovieInformation movie;
                 foreach (MovieInformation movieInfo in m_Movies)
                 {
-                    if (movieInfo.MovieFileType == MovieFileType.DVD)
+                    if (movieInfo.MovieFileType == MovieInformation.FileType.DVD)
                     {
                         movie = movieInfo as DVDMovieInformation;
                         // Builds the cache file name that the DVD would own, to compare with the
@@ -650,13 +650,11 @@ namespace DVDLibraryManager
                         dvdID = grdMovies[colDVDID.Index, row.Index].Value as string;
                         folderName = grdMovies[colFolderName.Index, row.Index].Value as string;
                         dvdIDXMLFile = grdMovies[colDVDIDXMLFile.Index, row.Index].Value as string;
-                        // Upper casing the path lets the "XML" and "DVR-MS" extension checks match
-                        // any case. The upper cased path is then also used for the file
-                        // operations, which works on Windows because file names there are not case
-                        // sensitive.
-                        folderName = folderName.ToUpper();
+                        // An upper cased copy lets the "XML" and "DVR-MS" extension checks match
+                        // any case. The file operations use the path as it is.
+                        string upperFolderName = folderName.ToUpper();
 
-                        if (folderName.EndsWith("XML"))
+                        if (upperFolderName.EndsWith("XML"))
                         {                            
                             System.IO.File.Delete(folderName);
                             // Removing the row while looping over SelectedRows changes that
@@ -664,12 +662,12 @@ namespace DVDLibraryManager
                             // selected row.
                             grdMovies.Rows.RemoveAt(row.Index);
                         }
-                        else if (!folderName.EndsWith("DVR-MS"))
+                        else if (!upperFolderName.EndsWith("DVR-MS"))
                         {
                             // File.Delete does nothing when the file is missing. It throws if the
                             // path argument is null, which happens when the DVDID cell is empty.
                             System.IO.File.Delete(DVDMovieInformation.GetDVDCacheFileName(dvdID));
-                            System.IO.File.Delete(folderName + "\\" + dvdIDXMLFile);
+                            System.IO.File.Delete(System.IO.Path.Combine(folderName, dvdIDXMLFile));
                             // The entry is reloaded from the folder after the files are deleted,
                             // so the row shows what remains.
                             UpdateRowFromMovie(DVDMovieInformation.FromFile(folderName), row);
@@ -699,15 +697,15 @@ namespace DVDLibraryManager
                         dvdID = grdMovies[colDVDID.Index, row.Index].Value as string;
                         folderName = grdMovies[colFolderName.Index, row.Index].Value as string;
                         dvdIDXMLFile = grdMovies[colDVDIDXMLFile.Index, row.Index].Value as string;
-                        folderName = folderName.ToUpper();
+                        string upperFolderName = folderName.ToUpper();
 
-                        if (folderName.EndsWith("XML"))
+                        if (upperFolderName.EndsWith("XML"))
                         {
                             
                             System.IO.File.Delete(folderName);
                             grdMovies.Rows.RemoveAt(row.Index);
                         }
-                        else if (!folderName.EndsWith("DVR-MS"))
+                        else if (!upperFolderName.EndsWith("DVR-MS"))
                         {
                             System.IO.File.Delete(DVDMovieInformation.GetDVDCacheFileName(dvdID));
                             UpdateRowFromMovie(DVDMovieInformation.FromFile(folderName), row);

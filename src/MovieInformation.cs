@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using DirectShowLib;
-using DirectShowLib.DVD;
-using Floor;
 
 namespace DVDLibraryManager
 {

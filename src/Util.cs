@@ -313,11 +313,11 @@ namespace DVDLibraryManager
         {
             // Disc layouts are recognised by their standard folder or file names, without checking
             // for loose video files.
-            if (Directory.Exists(folderName + "\\VIDEO_TS") ||
-                File.Exists(folderName + "\\VIDEO_TS.IFO") ||
-                File.Exists(folderName + "\\VTS_01_1.VOB") ||
-                Directory.Exists(folderName + "\\BDMV") ||
-                Directory.Exists(folderName + "\\HVDVD_TS"))
+            if (Directory.Exists(Path.Combine(folderName, "VIDEO_TS")) ||
+                File.Exists(Path.Combine(folderName, "VIDEO_TS.IFO")) ||
+                File.Exists(Path.Combine(folderName, "VTS_01_1.VOB")) ||
+                Directory.Exists(Path.Combine(folderName, "BDMV")) ||
+                Directory.Exists(Path.Combine(folderName, "HVDVD_TS")))
             {
                 return true;
             }
@@ -379,11 +379,11 @@ namespace DVDLibraryManager
 
             if (Directory.Exists(saveFolder))
             {
-                // Only names shaped as eight characters, a dash, eight characters and ".xml" are
-                // taken from the metadata cache.
+                // Only names shaped as eight characters, a dash, eight characters and ".XML" are
+                // taken from the metadata cache, the form GetDVDCacheFileName writes.
                 string[] xmlFiles = Directory.GetFiles(
                     saveFolder,
-                    "????????-????????.xml");
+                    "????????-????????.XML");
 
                 // The capacity is set to the number of matching cache files found.
                 ArrayList files = new ArrayList(xmlFiles.Length);
@@ -431,7 +431,7 @@ namespace DVDLibraryManager
                 {
                     // A file that fails to load ends the loop through the outer catch. Movies read
                     // before it are still returned.
-                    movieList.Add(new DVDMovieInformation(DVDMovieInformation.GetMetaDataSaveFolder() + "\\" + xmlFile));
+                    movieList.Add(new DVDMovieInformation(Path.Combine(DVDMovieInformation.GetMetaDataSaveFolder(), xmlFile)));
 
                     // If cancelling, just exit now
                     if (worker != null)
