@@ -1,0 +1,58 @@
+using System;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DVDLibraryManager.Tests
+{
+    /// <summary>
+    /// Points the settings and Media Center's cache folder at a temporary folder before any test
+    /// touches them, and makes movie folders below it.
+    /// </summary>
+    static class TestLibrary
+    {
+        public static readonly string Root;
+
+        static TestLibrary()
+        {
+            Root = Path.Combine(Path.GetTempPath(), "dvdlibrary-tests-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Root, "data"));
+            Directory.CreateDirectory(Root);
+        }
+
+        /// <summary>A new, empty folder for one test.</summary>
+        public static string NewFolder()
+        {
+            string folder = Path.Combine(Root, Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>A DVD folder (with VIDEO_TS) below parent.</summary>
+        public static string MakeDVDFolder(string parent, string name)
+        {
+            string folder = Path.Combine(parent, name);
+            Directory.CreateDirectory(Path.Combine(folder, "VIDEO_TS"));
+            File.WriteAllText(Path.Combine(folder, "VIDEO_TS", "VIDEO_TS.IFO"), "");
+            return folder;
+        }
+
+        /// <summary>A DVD folder with an ID file and the cache XML for that ID, titled title.</summary>
+        public static string MakeDVDWithMetaData(string parent, string name, string dvdID, string title)
+        {
+            string folder = MakeDVDFolder(parent, name);
+            Assert.True(DVDMovieInformation.CreateDVDIDXMLFile(folder, title, dvdID, "movie.dvdid.xml"));
+            DVDMetaData metaData = new DVDMetaData();
+            metaData.MovieTitle = title;
+            Assert.True(metaData.WriteMetaData(DVDMovieInformation.GetDVDCacheFileName(dvdID)));
+            return folder;
+        }
+
+        public static void ResetSettings()
+        {
+            Properties.Settings.Default.Reset();
+        }
+    }
+}
