@@ -118,7 +118,12 @@ namespace DVDLibraryManager
 
         private static void AddText(XmlElement parent, string name, string value)
         {
-            parent.AppendChild(parent.OwnerDocument.CreateElement(name)).InnerText = value;
+            XmlElement element = parent.OwnerDocument.CreateElement(name);
+            parent.AppendChild(element);
+            if (value.Length > 0)
+            {
+                element.InnerText = value;
+            }
         }
         #endregion
     }

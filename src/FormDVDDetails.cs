@@ -435,10 +435,15 @@ namespace DVDLibraryManager
             metaData.Genre = txtGenre.Text;
             metaData.Language = txtLanguage.Text;
             metaData.LeadPerformer = "";
-            // Joins actor rows as "A, B, C". A row whose cell is empty appends nothing.
+            // Joins actor rows as "A, B, C". A row whose cell is empty, such as the grid's new
+            // row, appends nothing.
             bool bFirst = true;
             foreach (DataGridViewRow row in grdActors.Rows)
             {
+                if (Convert.ToString(row.Cells[0].Value).Length == 0)
+                {
+                    continue;
+                }
                 if (!bFirst)
                 {
                     metaData.LeadPerformer += ", ";
