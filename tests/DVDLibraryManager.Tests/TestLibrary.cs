@@ -54,5 +54,34 @@ namespace DVDLibraryManager.Tests
         {
             Properties.Settings.Default.Reset();
         }
+
+        /// <summary>
+        /// The main window with its grid filled by a scan of folder, as RefreshDVDList does, but
+        /// without waiting for the background worker.
+        /// </summary>
+        public static FormMain LoadMainWindow(string folder)
+        {
+            Properties.Settings.Default.AdditionalFolders.Add(folder);
+            FormMain form = new FormMain();
+            DialogScript.Call(form, "backgroundWorkerRefresh_DoWork", null, new System.ComponentModel.DoWorkEventArgs(null));
+            DialogScript.Call(form, "RefreshStart");
+            DialogScript.Call(form, "RefreshUpdateGrid", false);
+            return form;
+        }
+
+        /// <summary>Selects the grid row of the entry fileName and returns it.</summary>
+        public static System.Windows.Forms.DataGridViewRow Select(FormMain form, string fileName)
+        {
+            System.Windows.Forms.DataGridView grid = DialogScript.Field<System.Windows.Forms.DataGridView>(form, "grdMovies");
+            foreach (System.Windows.Forms.DataGridViewRow row in grid.Rows)
+            {
+                if ((string)row.Cells["colFolderName"].Value == fileName)
+                {
+                    row.Selected = true;
+                    return row;
+                }
+            }
+            throw new InvalidOperationException(fileName + " is not listed");
+        }
     }
 }
