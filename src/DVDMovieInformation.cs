@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Xml;
 
@@ -141,7 +140,7 @@ namespace DVDLibraryManager
             string mainMovieName = Path.Combine(folderName, "VIDEO_TS", "VIDEO_TS.IFO");
             if (File.Exists(mainMovieName))
             {
-                Process.Start(mainMovieName);
+                Util.OpenWithDefaultProgram(mainMovieName);
             }
             else
             {

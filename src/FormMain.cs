@@ -138,7 +138,7 @@ namespace DVDLibraryManager
                         dvdCacheFile = DVDMovieInformation.GetDVDCacheFileName(dvdID);
                         if (System.IO.File.Exists(dvdCacheFile))
                         {
-                            Process.Start(dvdCacheFile);
+                            Util.OpenWithDefaultProgram(dvdCacheFile);
                         }
                         else
                         {
@@ -147,7 +147,7 @@ namespace DVDLibraryManager
                     }
                     else if (folderName.EndsWith("XML"))
                     {
-                        Process.Start(folderName);
+                        Util.OpenWithDefaultProgram(folderName);
                     }
                     else
                     {

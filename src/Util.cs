@@ -257,6 +257,23 @@ namespace DVDLibraryManager
             return null;
         }
         //
+        // OpenWithDefaultProgram()
+        // Opens the file in the program the system associates with it. Mono's shell execute
+        // does not hand a plain file to xdg-open, so there xdg-open is started directly.
+        //
+        public static void OpenWithDefaultProgram(string fileName)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "\"" + fileName + "\"");
+            }
+            else
+            {
+                Process.Start(fileName);
+            }
+        }
+
+        //
         // GetSuggestedMovieName()
         // Take the folder name make it look like a DVD name
         //

@@ -87,12 +87,15 @@ namespace DVDLibraryManager.Tests
         /// </summary>
         private void Step()
         {
-            if (Application.OpenForms.Count == 0)
+            Form newest = null;
+            foreach (Form form in Application.OpenForms)
             {
-                return;
+                if (form.Visible)
+                {
+                    newest = form;
+                }
             }
-            Form newest = Application.OpenForms[Application.OpenForms.Count - 1];
-            if (!newest.Visible)
+            if (newest == null)
             {
                 return;
             }
@@ -104,21 +107,17 @@ namespace DVDLibraryManager.Tests
                 }
                 return;
             }
-            if (m_Steps.Count == 0)
-            {
-                m_Waiting = DateTime.Now;
-                return;
-            }
             try
             {
-                if (m_Steps.Peek()(newest))
+                if (m_Steps.Count > 0 && m_Steps.Peek()(newest))
                 {
                     m_Steps.Dequeue();
                     m_Waiting = DateTime.Now;
                 }
                 else if (DateTime.Now - m_Waiting > TimeSpan.FromSeconds(10))
                 {
-                    throw new TimeoutException("No step for " + newest.GetType().Name + " " + newest.Text);
+                    throw new TimeoutException("No step for " + newest.GetType().Name + " " + newest.Text +
+                        (IsMessageBox(newest) ? ": " + Field<string>(newest, "msgbox_text") : ""));
                 }
             }
             catch (Exception ex)

@@ -73,6 +73,7 @@ namespace DVDLibraryManager.Tests
         public static System.Windows.Forms.DataGridViewRow Select(FormMain form, string fileName)
         {
             System.Windows.Forms.DataGridView grid = DialogScript.Field<System.Windows.Forms.DataGridView>(form, "grdMovies");
+            grid.ClearSelection();
             foreach (System.Windows.Forms.DataGridViewRow row in grid.Rows)
             {
                 if ((string)row.Cells["colFolderName"].Value == fileName)

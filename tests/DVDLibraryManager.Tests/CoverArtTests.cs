@@ -1,0 +1,96 @@
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DVDLibraryManager.Tests
+{
+    public class CoverArtTests
+    {
+        public CoverArtTests()
+        {
+            TestLibrary.ResetSettings();
+        }
+
+        private static string MakeJpeg(string fileName, int width)
+        {
+            using (Bitmap bitmap = new Bitmap(width, 8))
+            {
+                bitmap.Save(fileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            return fileName;
+        }
+
+        [Fact]
+        public void ACoverFromASearchIsSavedAsFolderJpgWithTheDetails()
+        {
+            string library = TestLibrary.NewFolder();
+            string folder = TestLibrary.MakeDVDWithMetaData(library, "Heat", "1e1e1e1e|2f2f2f2f", "Heat");
+            string placeholder = null;
+
+            using (FormMain main = TestLibrary.LoadMainWindow(library))
+            {
+                TestLibrary.Select(main, folder);
+                using (new DialogScript().On<FormDVDDetails>(delegate(FormDVDDetails details)
+                {
+                    DVDMetaData found = new DVDMetaData();
+                    found.CoverArtImage = new Bitmap(5, 7);
+                    found.CoverArt = "cover from the search";
+                    DialogScript.Call(details, "UpdateMetaData", found, true);
+                    placeholder = DialogScript.Field<ToolStripTextBox>(details, "txtCoverArt").Text;
+                    DialogScript.Field<ToolStripButton>(details, "tsbSave").PerformClick();
+                }))
+                {
+                    DialogScript.Call(main, "ShowDetails");
+                }
+            }
+
+            Assert.Equal("[Please Save the Cover Art]", placeholder);
+            string cover = Path.Combine(folder, "folder.jpg");
+            Assert.Equal(7, Image.FromFile(cover).Height);
+            DVDMetaData saved = new DVDMetaData();
+            saved.ReadMetaData(DVDMovieInformation.GetDVDCacheFileName("1e1e1e1e|2f2f2f2f"));
+            Assert.Equal(cover, saved.CoverArt);
+        }
+
+        [Fact]
+        public void DroppedImagesAreShownClearedAndNotOverwrittenUnasked()
+        {
+            string folder = TestLibrary.MakeDVDFolder(TestLibrary.NewFolder(), "Ran");
+            string dropped = MakeJpeg(Path.Combine(folder, "dropped.jpg"), 9);
+            string existing = MakeJpeg(Path.Combine(folder, "folder.jpg"), 3);
+            string shownFile = null, clearedFile = null;
+            int shownWidth = 0;
+            bool overwritten = true;
+            bool cleared = false;
+            DialogScript script;
+
+            using (FormDVDDetails details = new FormDVDDetails())
+            {
+                using (script = new DialogScript().On<FormDVDDetails>(delegate(FormDVDDetails form)
+                {
+                    DataObject data = new DataObject(DataFormats.FileDrop, new string[] { dropped });
+                    DialogScript.Call(form, "DVDDetails_DragDrop", form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+                    shownFile = DialogScript.Field<ToolStripTextBox>(form, "txtCoverArt").Text;
+                    shownWidth = DialogScript.Field<PictureBox>(form, "picCoverArt").Image.Width;
+                    overwritten = form.SavePicture(existing);
+                    DialogScript.Field<ToolStripButton>(form, "btnClearImage").PerformClick();
+                    cleared = DialogScript.Field<PictureBox>(form, "picCoverArt").Image == null;
+                    clearedFile = DialogScript.Field<ToolStripTextBox>(form, "txtCoverArt").Text;
+                    form.Close();
+                }).Answer("No").Answer("Yes"))
+                {
+                    details.ShowDialog(DVDMovieInformation.FromFile(folder));
+                }
+            }
+
+            Assert.Equal(dropped, shownFile);
+            Assert.Equal(9, shownWidth);
+            Assert.False(overwritten);
+            Assert.Equal(3, Image.FromFile(existing).Width);
+            Assert.StartsWith("File " + existing + " already exists.", script.Messages[0]);
+            Assert.True(cleared);
+            Assert.Equal("", clearedFile);
+        }
+    }
+}
