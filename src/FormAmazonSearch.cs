@@ -940,6 +940,7 @@ namespace DVDLibraryManager
             this.picCoverArt.SizeMode = PictureBoxSizeMode.Zoom;
             this.picCoverArt.TabIndex = 40;
             this.picCoverArt.TabStop = false;
+            this.picCoverArt.WaitOnLoad = true;
             // 
             // label1
             // 

@@ -5,12 +5,12 @@ using Xunit;
 
 namespace DVDLibraryManager.Tests
 {
+    [Collection("Web sites")]
     public class AmazonTests
     {
         public AmazonTests()
         {
             TestLibrary.ResetSettings();
-            WebSites.Start();
         }
 
         [Fact]
@@ -73,12 +73,6 @@ namespace DVDLibraryManager.Tests
                 using (new DialogScript().On<FormAmazonSearch>(delegate(FormAmazonSearch form)
                 {
                     status = DialogScript.Field<Label>(form, "lblStatus").Text;
-                    PictureBox cover = DialogScript.Field<PictureBox>(form, "picCoverArt");
-                    for (int i = 0; i < 100 && cover.Image == null; i++)
-                    {
-                        Application.DoEvents();
-                        System.Threading.Thread.Sleep(50);
-                    }
                     DialogScript.Field<CheckBox>(form, "chkGenre").Checked = false;
                     DialogScript.Field<CheckBox>(form, "chkStudio").Checked = false;
                     DialogScript.Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
@@ -97,7 +91,7 @@ namespace DVDLibraryManager.Tests
             Assert.Equal("2003-10-14", result.ReleaseDate);
             Assert.Equal("", result.Genre);
             Assert.Equal("", result.Studio);
-            Assert.NotNull(result.CoverArtImage);
+            Assert.Equal(140, result.CoverArtImage.Height);
             Assert.NotEqual("", result.CoverArt);
         }
     }

@@ -3,23 +3,21 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using Xunit;
 
 namespace DVDLibraryManager.Tests
 {
     /// <summary>
-    /// Starts the stand-in web sites (stubs/WebSites) once per test run, the way the README does:
-    /// on a free port of 127.0.0.1, with http_proxy pointing at it.
+    /// Starts the stand-in web sites (stubs/WebSites) for the tests of the "Web sites"
+    /// collection, the way the README does: on a free port of 127.0.0.1, with http_proxy
+    /// pointing at it. It is stopped when the collection ends.
     /// </summary>
-    static class WebSites
+    public class WebSites : IDisposable
     {
-        private static Process m_Server;
+        private readonly Process m_Server;
 
-        public static void Start()
+        public WebSites()
         {
-            if (m_Server != null)
-            {
-                return;
-            }
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -31,8 +29,17 @@ namespace DVDLibraryManager.Tests
             // The first line says it listens; the request log that follows is read and dropped.
             m_Server.StandardOutput.ReadLine();
             new System.Threading.Thread(delegate() { m_Server.StandardOutput.ReadToEnd(); }) { IsBackground = true }.Start();
-            AppDomain.CurrentDomain.ProcessExit += delegate { m_Server.Kill(); };
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
         }
+
+        public void Dispose()
+        {
+            m_Server.Kill();
+        }
+    }
+
+    [CollectionDefinition("Web sites")]
+    public class WebSitesCollection : ICollectionFixture<WebSites>
+    {
     }
 }
