@@ -338,7 +338,9 @@ namespace DVDLibraryManager
                 if (hitTest.Type == DataGridViewHitTestType.Cell)
                 {
                     // A right click does not select a row by itself. This row is selected first so
-                    // that the context menu commands act on the row under the cursor.
+                    // that the context menu commands act on the row under the cursor, and on it
+                    // alone: Mono keeps the earlier selection when a row is selected from code.
+                    grdMovies.ClearSelection();
                     grdMovies.Rows[hitTest.RowIndex].Selected = true;
                     menuRightClick.Show(Cursor.Position.X, Cursor.Position.Y);
                 }
@@ -853,6 +855,7 @@ namespace DVDLibraryManager
                     return;
                 }
                 grdMovies.FirstDisplayedScrollingRowIndex = foundRowIndex;
+                grdMovies.ClearSelection();
                 grdMovies.Rows[foundRowIndex].Selected = true;
                 m_CurrentMovieNameSearchIndex = foundRowIndex + 1;
             }

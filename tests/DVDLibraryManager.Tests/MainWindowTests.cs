@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -33,7 +34,6 @@ namespace DVDLibraryManager.Tests
                 for (int i = 0; i < 4; i++)
                 {
                     string text = i < 3 ? "matrix" : "Star Wars";
-                    Grid(main).ClearSelection();
                     using (script = new DialogScript().On<FormFindMovie>(delegate(FormFindMovie find)
                     {
                         DialogScript.Field<TextBox>(find, "txtMovieName").Text = text;
@@ -43,7 +43,7 @@ namespace DVDLibraryManager.Tests
                         if (i == 3) script.Answer("OK");
                         DialogScript.Call(main, "tsbFindMovieName_Click", null, null);
                     }
-                    if (i < 3) found[i] = (string)Grid(main).SelectedRows[0].Cells["colDVDTitle"].Value;
+                    if (i < 3) found[i] = (string)Assert.Single(Grid(main).SelectedRows.Cast<DataGridViewRow>()).Cells["colDVDTitle"].Value;
                 }
             }
 
