@@ -12,15 +12,6 @@ namespace DVDLibraryManager.Tests
             TestLibrary.ResetSettings();
         }
 
-        private static string MakeJpeg(string fileName, int width)
-        {
-            using (Bitmap bitmap = new Bitmap(width, 8))
-            {
-                bitmap.Save(fileName, System.Drawing.Imaging.ImageFormat.Jpeg);
-            }
-            return fileName;
-        }
-
         [Fact]
         public void ACoverFromASearchIsSavedAsFolderJpgWithTheDetails()
         {
@@ -57,8 +48,8 @@ namespace DVDLibraryManager.Tests
         public void DroppedImagesAreShownClearedAndNotOverwrittenUnasked()
         {
             string folder = TestLibrary.MakeDVDFolder(TestLibrary.NewFolder(), "Ran");
-            string dropped = MakeJpeg(Path.Combine(folder, "dropped.jpg"), 9);
-            string existing = MakeJpeg(Path.Combine(folder, "folder.jpg"), 3);
+            string dropped = TestLibrary.MakeJpeg(Path.Combine(folder, "dropped.jpg"), 9, 8);
+            string existing = TestLibrary.MakeJpeg(Path.Combine(folder, "folder.jpg"), 3, 8);
             string shownFile = null, clearedFile = null;
             int shownWidth = 0;
             bool overwritten = true;

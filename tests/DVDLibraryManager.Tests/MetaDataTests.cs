@@ -15,11 +15,7 @@ namespace DVDLibraryManager.Tests
         public void CacheXMLKeepsEveryFieldAndChapter()
         {
             string folder = TestLibrary.NewFolder();
-            string cover = Path.Combine(folder, "folder.jpg");
-            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(4, 6))
-            {
-                bitmap.Save(cover, System.Drawing.Imaging.ImageFormat.Jpeg);
-            }
+            string cover = TestLibrary.MakeJpeg(Path.Combine(folder, "folder.jpg"), 4, 6);
             DVDMetaData written = new DVDMetaData();
             written.MovieTitle = "Alien {Director's Cut}";
             written.Studio = "20th Century Fox";
@@ -72,11 +68,7 @@ namespace DVDLibraryManager.Tests
         public void CoverImageIsLoadedOnlyWithCoverArtOn()
         {
             string folder = TestLibrary.NewFolder();
-            string cover = Path.Combine(folder, "folder.jpg");
-            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(4, 4))
-            {
-                bitmap.Save(cover, System.Drawing.Imaging.ImageFormat.Jpeg);
-            }
+            string cover = TestLibrary.MakeJpeg(Path.Combine(folder, "folder.jpg"), 4, 4);
             DVDMetaData written = new DVDMetaData();
             written.CoverArt = cover;
             string cacheFile = Path.Combine(folder, "A-B.XML");

@@ -50,6 +50,16 @@ namespace DVDLibraryManager.Tests
             return folder;
         }
 
+        /// <summary>A JPEG image of that size.</summary>
+        public static string MakeJpeg(string fileName, int width, int height)
+        {
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(width, height))
+            {
+                bitmap.Save(fileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            return fileName;
+        }
+
         public static void ResetSettings()
         {
             Properties.Settings.Default.Reset();
