@@ -69,9 +69,10 @@ namespace DVDLibraryManager
                 XmlNode id = doc.SelectSingleNode("/DISC/ID");
                 movieInfo.m_DVDIDXMLFileName = Path.GetFileName(idFiles[0]);
                 movieInfo.m_DVDID = id == null ? "" : id.InnerText.Trim();
-                if (movieInfo.m_DVDID.Length > 0 && File.Exists(GetDVDCacheFileName(movieInfo.m_DVDID)))
+                string cacheFile = movieInfo.m_DVDID.Length > 0 ? GetDVDCacheFileName(movieInfo.m_DVDID) : "";
+                if (File.Exists(cacheFile))
                 {
-                    movieInfo.MetaData.ReadMetaData(GetDVDCacheFileName(movieInfo.m_DVDID));
+                    movieInfo.MetaData.ReadMetaData(cacheFile);
                 }
             }
             return movieInfo;
