@@ -855,6 +855,8 @@ namespace DVDLibraryManager
                     return;
                 }
                 grdMovies.FirstDisplayedScrollingRowIndex = foundRowIndex;
+                // Mono keeps FirstDisplayedScrollingRowIndex without scrolling; a current cell scrolls.
+                grdMovies.CurrentCell = grdMovies[colDVDTitle.Index, foundRowIndex];
                 grdMovies.ClearSelection();
                 grdMovies.Rows[foundRowIndex].Selected = true;
                 m_CurrentMovieNameSearchIndex = foundRowIndex + 1;
