@@ -172,7 +172,8 @@ namespace DVDLibraryManager
 
                     lblStatus.Text = this.StatusText();
                     // Rebinding the connector refreshes the grid, the bound detail boxes and the
-                    // cover art together.
+                    // cover art together; under Mono it keeps its old position unless reset first.
+                    this.dvdDataConnector.Position = 0;
                     this.dvdDataConnector.DataSource = list;
                 }
             }
@@ -635,6 +636,7 @@ namespace DVDLibraryManager
             // 
             // dataGridView1
             // 
+            this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
             this.dataGridView1.AutoGenerateColumns = false;
             this.dataGridView1.BackgroundColor = SystemColors.Control;
@@ -1223,6 +1225,7 @@ namespace DVDLibraryManager
             // 
             // txtSearch
             // 
+            this.txtSearch.TextBox.MinimumSize = new Size(200, 0);
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.Size = new Size(200, 31);
             this.txtSearch.KeyDown += new KeyEventHandler(this.txtSearch_KeyDown_1);

@@ -94,5 +94,40 @@ namespace DVDLibraryManager.Tests
             Assert.Equal(140, result.CoverArtImage.Height);
             Assert.NotEqual("", result.CoverArt);
         }
+
+        [Fact]
+        public void EachNewSearchStartsAtTheFirstFilmOfItsList()
+        {
+            string folder = TestLibrary.NewFolder();
+            MovieMetaData result;
+            string[] current = new string[3];
+
+            using (FormAmazonSearch search = new FormAmazonSearch())
+            {
+                using (new DialogScript().On<FormAmazonSearch>(delegate(FormAmazonSearch form)
+                {
+                    BindingSource connector = DialogScript.Field<BindingSource>(form, "dvdDataConnector");
+                    DataGridView grid = DialogScript.Field<DataGridView>(form, "dataGridView1");
+                    ToolStripTextBox keywords = DialogScript.Field<ToolStripTextBox>(form, "txtSearch");
+                    ToolStripButton searchButton = DialogScript.Field<ToolStripButton>(form, "tsbSearchAmazon");
+                    grid.CurrentCell = grid.Rows[connector.Count - 1].Cells[0];
+                    string[] keywordsInTurn = { "terminator", "no such film", "alien" };
+                    for (int i = 0; i < keywordsInTurn.Length; i++)
+                    {
+                        keywords.Text = keywordsInTurn[i];
+                        searchButton.PerformClick();
+                        current[i] = connector.Current == null ? null : ((AmazonDVD)connector.Current).Title;
+                    }
+                    DialogScript.Field<ToolStripButton>(form, "toolStripButton1").PerformClick();
+                }))
+                {
+                    result = search.ShowDialog(folder, "star");
+                }
+            }
+
+            Assert.Equal(new[] { "The Terminator", null, "Alien" }, current);
+            Assert.Equal("Alien", result.MovieTitle);
+            Assert.Equal("Ridley Scott", result.Director);
+        }
     }
 }

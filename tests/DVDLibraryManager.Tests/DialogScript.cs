@@ -103,6 +103,8 @@ namespace DVDLibraryManager.Tests
             {
                 if (!IsMessageBox(newest) || !(ClickButton(newest, "Yes") || ClickButton(newest, "OK")))
                 {
+                    // A dialog whose grid is bound past its list's end ignores Close under Mono.
+                    newest.DialogResult = DialogResult.Cancel;
                     newest.Close();
                 }
                 return;
