@@ -112,6 +112,7 @@ namespace DVDLibraryManager.Tests
             {
                 TestLibrary.Select(main, movie);
                 DialogScript.Call(main, "openDVDInDefaultPlayerToolStripMenuItem_Click", null, null);
+                WaitForLines(opened, 1);
                 DialogScript.Call(main, "editRawDVDCacheXMLFileToolStripMenuItem_Click_1", null, null);
                 TestLibrary.Select(main, noID);
                 using (script = new DialogScript().Answer("OK"))
@@ -121,12 +122,18 @@ namespace DVDLibraryManager.Tests
             }
 
             string[] expected = new string[] { Path.Combine(movie, "VIDEO_TS", "VIDEO_TS.IFO"), DVDMovieInformation.GetDVDCacheFileName("0e0e0e01|0e0e0e01") };
-            for (int i = 0; i < 100 && File.ReadAllLines(opened).Length < 2; i++)
+            Assert.Equal(expected, WaitForLines(opened, 2));
+            Assert.Equal(new[] { "DVDID not set for this folder." }, script.Messages);
+        }
+
+        /// <summary>The lines of the file once it has that many, or after 10 seconds.</summary>
+        private static string[] WaitForLines(string fileName, int count)
+        {
+            for (int i = 0; i < 100 && File.ReadAllLines(fileName).Length < count; i++)
             {
                 Thread.Sleep(100);
             }
-            Assert.Equal(expected, File.ReadAllLines(opened));
-            Assert.Equal(new[] { "DVDID not set for this folder." }, script.Messages);
+            return File.ReadAllLines(fileName);
         }
 
         [Fact]
