@@ -93,15 +93,16 @@ namespace DVDLibraryManager
                     editor.SetAttributes(dvrmsTags);
                 }
               }
-              catch (Exception)
+              catch (Exception ex)
               {
-
+                  Util.LogException(ex);
+                  return false;
               }
 
               try
               {
                   // The rename away and back is meant to make the media center drop its cached
-                  // view of the file. It runs whether or not the tag write succeeded. If a file
+                  // view of the file. It runs only after the tag write succeeded. If a file
                   // with the temporary name already exists, File.Move throws and the message is
                   // shown.
                   string TempFileName = destination + "_TEMP_";
@@ -115,7 +116,8 @@ namespace DVDLibraryManager
                   System.Windows.Forms.MessageBox.Show("Error renaming DVR-MS file to clear VMC cache!");
               }
 
-            // The result is always true; a failed rename is reported only through the message box.
+            // A failed tag write returns false above; a failed rename is reported only through the
+            // message box.
             return true;
         }
     }

@@ -200,13 +200,17 @@ namespace DVDLibraryManager
             try
             {
                 bool bProceedWithSaving = false;
+                // The image is encoded before anything is deleted, so a missing image or one that
+                // cannot be written leaves an existing file in place.
+                MemoryStream jpeg = new MemoryStream();
+                picCoverArt.Image.Save(jpeg, ImageFormat.Jpeg);
                 if (File.Exists(fileName))
                 {
                     DialogResult result = MessageBox.Show("File " + fileName + " already exists.\n\nDo you want to overwrite it?", Util.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     if (result == DialogResult.Yes)
                     {
                         bProceedWithSaving = true;
-                        // The old file is deleted before Image.Save writes the new one.
+                        // The old file is deleted before the new one is written.
                         File.Delete(fileName);
                     }
                     else
@@ -220,7 +224,7 @@ namespace DVDLibraryManager
                 }
                 if (bProceedWithSaving)
                 {
-                    picCoverArt.Image.Save(fileName, ImageFormat.Jpeg);
+                    File.WriteAllBytes(fileName, jpeg.ToArray());
                     return true;
                 }
             }
@@ -734,6 +738,11 @@ namespace DVDLibraryManager
 
         }
 
+        private void grdActors_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            m_Changed = true;
+        }
+
         private void txtRating_TextChanged(object sender, EventArgs e)
         {
             m_Changed = true;
@@ -1074,6 +1083,10 @@ namespace DVDLibraryManager
 
         private void btnClearImage_Click_1(object sender, EventArgs e)
         {
+            if (picCoverArt.Image != null)
+            {
+                picCoverArt.Image.Dispose();
+            }
             picCoverArt.Image = null;
             txtCoverArt.Text = "";
         }
@@ -1385,6 +1398,7 @@ namespace DVDLibraryManager
             grdActors.Size = new Size(264, 112);
             grdActors.TabIndex = 10;
             grdActors.CellContentClick += new DataGridViewCellEventHandler(grdActors_CellContentClick);
+            grdActors.CellValueChanged += new DataGridViewCellEventHandler(grdActors_CellValueChanged);
             // 
             // Actor
             // 
@@ -1706,6 +1720,7 @@ namespace DVDLibraryManager
             // 
             txtCoverArt.Name = "txtCoverArt";
             txtCoverArt.Size = new Size(100, 25);
+            txtCoverArt.TextChanged += new EventHandler(txtCoverArt_TextChanged);
             // 
             // btnClearImage
             // 

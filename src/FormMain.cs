@@ -265,8 +265,9 @@ namespace DVDLibraryManager
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Util.LogException(ex);
             }
         }
         private void grdMovies_DoubleClick(object sender, EventArgs e)

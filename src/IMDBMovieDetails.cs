@@ -147,7 +147,7 @@ namespace DVDLibraryManager
                             else if (inner.StartsWith("Language:"))
                             {
                                 // Turns a slash-separated list into a comma-separated one, e.g. "
-                                // English / French" becomes " English, French".
+                                // English / French" becomes "English, French".
                                 m_Language = GetValue(inner).Replace(" /",",");
                             }
                             else if (inner.StartsWith("Release Date:"))
@@ -193,13 +193,12 @@ namespace DVDLibraryManager
                     else if (el.TagName == "H1" && el.InnerHtml != null)
                     {
                         m_MovieName = el.InnerHtml;
-                        // Cuts the title at the first inner tag. The extra -1 also drops the
-                        // character before the tag; a tag at position 0 would make the length
-                        // negative and throw, which the catch logs.
+                        // Cuts the title at the first inner tag and trims the space before it; a
+                        // tag at position 0 leaves an empty title.
                         int htmlTag = m_MovieName.IndexOf("<");
                         if (htmlTag != -1)
                         {
-                            m_MovieName = m_MovieName.Substring(0, htmlTag-1);
+                            m_MovieName = m_MovieName.Substring(0, htmlTag).Trim();
                         }
                     }                        
 
@@ -216,9 +215,8 @@ namespace DVDLibraryManager
         }
 
         /// <summary>
-        /// A value like " 12 May 2004 (USA)" splits on spaces into "", "12", "May", ..., so index 2
-        /// is not the year there; only when the third piece has four characters is it taken as the
-        /// year.
+        /// GetValue trims the value, so "Release Date: 12 May 2004 (USA)" splits on spaces into "12",
+        /// "May", "2004", ...; when the third piece has four characters it is taken as the year.
         /// </summary>
         private string GetReleaseDate(string s)
         {
@@ -276,7 +274,7 @@ namespace DVDLibraryManager
 
         /// <summary>
         /// Normalises every separator to a comma and drops the label and trailing " more" link
-        /// text; leading whitespace is left in place.
+        /// text, then trims the result like GetValue.
         /// </summary>
         private string GetGenre(string imdbGenre)
         {            
@@ -285,7 +283,7 @@ namespace DVDLibraryManager
             genre = genre.Replace("Genres:", "");
             genre = genre.Replace(" more", "");
             genre = genre.Replace("|", ",");   
-            return genre;
+            return genre.Trim();
         }
 
         /// <summary>
@@ -381,9 +379,8 @@ namespace DVDLibraryManager
         }
 
         /// <summary>
-        /// Returns everything after the first colon, e.g. "Country: France" gives " France", with "
-        /// more" removed. Without a colon the whole text is kept. The Trim result is discarded, so
-        /// leading spaces remain.
+        /// Returns everything after the first colon, e.g. "Country: France" gives "France", with "
+        /// more" removed, then trimmed. Without a colon the whole text is kept.
         /// </summary>
         private string GetValue(string innerText)
         {
@@ -394,7 +391,7 @@ namespace DVDLibraryManager
                 ret = innerText.Substring(idx + 1);
             }
             ret = ret.Replace(" more", "");
-            ret.Trim();
+            ret = ret.Trim();
             return ret;
         }
 

@@ -86,6 +86,11 @@ namespace DVDLibraryManager
 
         private string GetMovieName(string parentInnerText)
         {
+            // A parent without text, such as an image-only link's, gives no name.
+            if (parentInnerText == null)
+            {
+                return null;
+            }
             string movieName = parentInnerText;           
             movieName = movieName.Replace('\r', ' ');
             movieName = movieName.Replace('\n', ' ');

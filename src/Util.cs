@@ -76,14 +76,14 @@ namespace DVDLibraryManager
                 {
                     "d",
                     "yyyy",
-                    "yyyy-mm",
-                    "yyyymmdd",
+                    "yyyy-MM",
+                    "yyyyMMdd",
                     "yyyy0000",
-                    "yyyymm00",
+                    "yyyyMM00",
                     "yyyy00dd",
-                    "yyyy-mm-dd",
-                    "yyyy/mm/dd",
-                    "yyyy mm dd"
+                    "yyyy-MM-dd",
+                    "yyyy/MM/dd",
+                    "yyyy MM dd"
                 };
 
                 //
@@ -92,7 +92,7 @@ namespace DVDLibraryManager
                 if (amazonDate.Length == 4)
                 {
                     // A bare year such as "1999" becomes "1999 01 01" so that it matches the "yyyy
-                    // mm dd" pattern. The AllowWhiteSpaces flag tolerates the spaces.
+                    // MM dd" pattern. The AllowWhiteSpaces flag tolerates the spaces.
                     amazonDate += " 01 01";
                 }
 
@@ -100,7 +100,7 @@ namespace DVDLibraryManager
                 // that matches none of them throws, and the catch below logs it and returns "".
                 DateTime varDate = DateTime.ParseExact(amazonDate, format, Application.CurrentCulture, DateTimeStyles.AllowWhiteSpaces);
 
-                result = varDate.ToString("yyyy mm dd");
+                result = varDate.ToString("yyyy MM dd");
             }
             catch (Exception ex)
             {
@@ -181,7 +181,7 @@ namespace DVDLibraryManager
 
             try
             {
-                using (FileStream fs = new FileStream(fileName, System.IO.FileMode.Open))
+                using (FileStream fs = new FileStream(fileName, System.IO.FileMode.Open, FileAccess.Read))
                 {
                     varBytes = fs.Length;
                     fs.Close();
@@ -221,7 +221,7 @@ namespace DVDLibraryManager
                 {
                     // The whole file is read into memory first, so the file handle is released
                     // before the image is used and the file is not held open afterwards.
-                    using (FileStream fs = new FileStream(fileName, System.IO.FileMode.Open))
+                    using (FileStream fs = new FileStream(fileName, System.IO.FileMode.Open, FileAccess.Read))
                     {
                         byte[] rawData = new byte[fs.Length];
 
@@ -231,16 +231,19 @@ namespace DVDLibraryManager
                         {
                             System.Drawing.Bitmap varImage = new System.Drawing.Bitmap(mem);
 
-                            // The decoded bitmap is copied onto a new bitmap of the same size and
-                            // pixel format. GDI+ needs the source stream to stay open for a
-                            // bitmap's whole lifetime, and the memory stream is disposed on
+                            // The decoded bitmap is copied onto a new 32-bit bitmap of the same
+                            // size, which Graphics can draw on whatever the source's pixel format,
+                            // palette images included. GDI+ needs the source stream to stay open
+                            // for a bitmap's whole lifetime, and the memory stream is disposed on
                             // return, so the copy is what lets the image outlive it.
-                            System.Drawing.Bitmap varNewImage = new System.Drawing.Bitmap(varImage.Width, varImage.Height, varImage.PixelFormat);
+                            System.Drawing.Bitmap varNewImage = new System.Drawing.Bitmap(varImage.Width, varImage.Height);
 
                             System.Drawing.Graphics varGraphics = Graphics.FromImage(varNewImage);
 
                             GraphicsUnit units = GraphicsUnit.World;
                             varGraphics.DrawImage(varImage, varNewImage.GetBounds(ref units));
+                            varGraphics.Dispose();
+                            varImage.Dispose();
 
                             return varNewImage;
                         }
@@ -631,6 +634,7 @@ namespace DVDLibraryManager
                     //
                     folderList.Add(Environment.GetEnvironmentVariable("USERPROFILE") + "\\Videos");
                     folderList.Add(Environment.GetEnvironmentVariable("PUBLIC") + "\\Videos");
+                    currentUser.Close();
                 }
             }
             catch (System.Security.SecurityException ex)

@@ -65,7 +65,7 @@ namespace WebSites
 
         static string Block(string label, string value)
         {
-            return "<div class=\"txt-block\"><h4 class=\"inline\">" + label + ":</h4>" + value + "</div>";
+            return "<div class=\"txt-block\"><h4 class=\"inline\">" + label + ":</h4> " + value + "</div>";
         }
 
         static string TitlePage(Film film)

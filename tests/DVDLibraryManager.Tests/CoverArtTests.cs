@@ -47,12 +47,16 @@ namespace DVDLibraryManager.Tests
         [Fact]
         public void DroppedImagesAreShownClearedAndNotOverwrittenUnasked()
         {
-            string folder = TestLibrary.MakeDVDFolder(TestLibrary.NewFolder(), "Ran");
-            string dropped = TestLibrary.MakeJpeg(Path.Combine(folder, "dropped.jpg"), 9, 8);
+            string folder = TestLibrary.MakeDVDWithMetaData(TestLibrary.NewFolder(), "Ran", "9e9e9e9e|0f0f0f0f", "Ran");
+            string dropped = Path.Combine(folder, "dropped.gif");
+            using (Bitmap palette = new Bitmap(9, 8))
+            {
+                palette.Save(dropped, System.Drawing.Imaging.ImageFormat.Gif);
+            }
             string existing = TestLibrary.MakeJpeg(Path.Combine(folder, "folder.jpg"), 3, 8);
             string shownFile = null, clearedFile = null;
             int shownWidth = 0;
-            bool overwritten = true;
+            bool overwritten = true, overwrittenWithNoImage = true;
             bool cleared = false;
             DialogScript script;
 
@@ -68,6 +72,7 @@ namespace DVDLibraryManager.Tests
                     DialogScript.Field<ToolStripButton>(form, "btnClearImage").PerformClick();
                     cleared = DialogScript.Field<PictureBox>(form, "picCoverArt").Image == null;
                     clearedFile = DialogScript.Field<ToolStripTextBox>(form, "txtCoverArt").Text;
+                    overwrittenWithNoImage = form.SavePicture(existing);
                     form.Close();
                 }).Answer("No").Answer("Yes"))
                 {
@@ -78,8 +83,10 @@ namespace DVDLibraryManager.Tests
             Assert.Equal(dropped, shownFile);
             Assert.Equal(9, shownWidth);
             Assert.False(overwritten);
+            Assert.False(overwrittenWithNoImage);
             Assert.Equal(3, Image.FromFile(existing).Width);
             Assert.StartsWith("File " + existing + " already exists.", script.Messages[0]);
+            Assert.Equal("Are you sure you want to cancel the changes?", script.Messages[1]);
             Assert.True(cleared);
             Assert.Equal("", clearedFile);
         }

@@ -139,7 +139,8 @@ namespace DVDLibraryManager.Tests
         {
             string library = TestLibrary.NewFolder();
             string folder = TestLibrary.MakeDVDFolder(library, "Untitled");
-            DialogScript script;
+            string titled = TestLibrary.MakeDVDWithMetaData(library, "Jaws", "7c7c7c7c|8d8d8d8d", "Jaws");
+            DialogScript script, actorScript;
 
             using (FormMain main = TestLibrary.LoadMainWindow(library))
             {
@@ -156,9 +157,27 @@ namespace DVDLibraryManager.Tests
                 {
                     DialogScript.Call(main, "ShowDetails");
                 }
+
+                // An edit in the actor grid alone also asks before closing.
+                TestLibrary.Select(main, titled);
+                using (actorScript = new DialogScript()
+                    .On<FormDVDDetails>(delegate(FormDVDDetails details)
+                    {
+                        DataGridView actors = DialogScript.Field<DataGridView>(details, "grdActors");
+                        actors.CurrentCell = actors[0, 0];
+                        actors.BeginEdit(true);
+                        actors.EditingControl.Text = "Roy Scheider";
+                        actors.EndEdit();
+                        details.Close();
+                    })
+                    .Answer("Yes"))
+                {
+                    DialogScript.Call(main, "ShowDetails");
+                }
             }
 
             Assert.Equal(new[] { "Error: please enter a DVD title", "Are you sure you want to cancel the changes?" }, script.Messages);
+            Assert.Equal(new[] { "Are you sure you want to cancel the changes?" }, actorScript.Messages);
             Assert.Empty(Directory.GetFiles(folder));
         }
     }

@@ -104,8 +104,12 @@ namespace DVDLibraryManager.Tests
                 if (!IsMessageBox(newest) || !(ClickButton(newest, "Yes") || ClickButton(newest, "OK")))
                 {
                     // A dialog whose grid is bound past its list's end ignores Close under Mono.
-                    newest.DialogResult = DialogResult.Cancel;
-                    newest.Close();
+                    // Both run from the form's queue, so that what closing asks meets a tick.
+                    newest.BeginInvoke((MethodInvoker)delegate
+                    {
+                        newest.DialogResult = DialogResult.Cancel;
+                        newest.Close();
+                    });
                 }
                 return;
             }

@@ -80,6 +80,14 @@ namespace DVDLibraryManager.Tests
 
             Assert.Equal(cover, read.CoverArt);
             Assert.Null(read.CoverArtImage);
+
+            // With it on, the image is read even while another program has the file open.
+            Properties.Settings.Default.LoadCoverArt = 1;
+            using (File.OpenRead(cover))
+            {
+                Assert.True(read.ReadMetaData(cacheFile));
+            }
+            Assert.Equal(4, read.CoverArtImage.Width);
         }
     }
 }

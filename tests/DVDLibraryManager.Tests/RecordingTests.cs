@@ -41,19 +41,27 @@ namespace DVDLibraryManager.Tests
         [Fact]
         public void SavedDetailsAreWrittenIntoTheRecording()
         {
+            DialogScript script;
             using (FormMain main = TestLibrary.LoadMainWindow(m_Library))
             {
                 DataGridViewRow row = TestLibrary.Select(main, m_Recording);
-                using (new DialogScript().On<FormDVDDetails>(delegate(FormDVDDetails details)
+                using (script = new DialogScript().On<FormDVDDetails>(delegate(FormDVDDetails details)
                 {
                     DialogScript.Field<TextBox>(details, "txtDVDTitle").Text = "Nova: Comets Revisited";
                     DialogScript.Field<TextBox>(details, "txtReleaseDate").Text = "2005";
                     DialogScript.Field<DataGridView>(details, "grdActors").Rows.Add("Cy Actor");
+                    // While a player has the recording open its tags cannot be written, and the
+                    // form asks before it closes; kept open, it saves once the file is free.
+                    using (File.Open(m_Recording, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    {
+                        DialogScript.Field<ToolStripButton>(details, "tsbSave").PerformClick();
+                    }
                     DialogScript.Field<ToolStripButton>(details, "tsbSave").PerformClick();
-                }))
+                }).Answer("No"))
                 {
                     DialogScript.Call(main, "ShowDetails");
                 }
+                Assert.Equal(new[] { "Are you sure you want to cancel the changes?" }, script.Messages);
                 Assert.Equal("Nova: Comets Revisited", row.Cells["colDVDTitle"].Value);
 
                 // Deleting meta data leaves a recording alone.
