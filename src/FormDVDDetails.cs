@@ -385,9 +385,8 @@ namespace DVDLibraryManager
         }
 
         /// <summary>
-        /// Parses one "N. Name" chapter entry, or returns null. Because the split is on every '.',
-        /// only the text between the first and second dot is kept: "3. Dr. No" gives chapter 3
-        /// named "Dr".
+        /// Parses one "N. Name" chapter entry, or returns null. Only the first '.' splits, so "3. Dr.
+        /// No" gives chapter 3 named "Dr. No".
         /// </summary>
         private DVDChapter ExtractFromString(string chapter)
         {
@@ -396,7 +395,7 @@ namespace DVDLibraryManager
 
             annotations = new char[] { '.' };
 
-            string[] lineRead = chapter.Split(annotations);
+            string[] lineRead = chapter.Split(annotations, 2);
             if (lineRead.Length >= 2)
             {
                 if (int.TryParse(lineRead[0], out chapterNumber) == false)

@@ -39,6 +39,7 @@ namespace DVDLibraryManager.Tests
             metaData.LeadPerformer = "Keanu Reeves, Carrie-Anne Moss";
             metaData.ReleaseDate = "1999 01 01";
             metaData.Chapters.Add(new DVDChapter(1, "Opening"));
+            metaData.Chapters.Add(new DVDChapter(2, "Meet Mr. Anderson"));
             metaData.WriteMetaData(DVDMovieInformation.GetDVDCacheFileName(dvdID));
             string shownDirector = null, shownYear = null;
             int shownActors = 0;
@@ -71,7 +72,7 @@ namespace DVDLibraryManager.Tests
             Assert.Equal("Lana Wachowski", saved.Director);
             Assert.Equal("Keanu Reeves, Carrie-Anne Moss", saved.LeadPerformer);
             Assert.Equal("2000 01 01", saved.ReleaseDate);
-            Assert.Equal("Opening", Assert.Single(saved.Chapters).ChapterName);
+            Assert.Equal(new[] { "Opening", "Meet Mr. Anderson" }, saved.Chapters.ConvertAll(c => c.ChapterName));
         }
 
         [Fact]
