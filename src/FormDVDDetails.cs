@@ -504,8 +504,8 @@ namespace DVDLibraryManager
                 }
                 else
                 {
-                    string name1 = DVDMovieInformation.GetDVDCacheFileName(txtDVDID.Text);
-                    if (metaData.WriteMetaData(name1) == false)
+                    string cacheFileName = DVDMovieInformation.GetDVDCacheFileName(txtDVDID.Text);
+                    if (metaData.WriteMetaData(cacheFileName) == false)
                     {
                         MessageBox.Show("Error updating file " + msg, Util.ProductName,
                                    MessageBoxButtons.OK,

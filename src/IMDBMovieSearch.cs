@@ -16,9 +16,9 @@ namespace DVDLibraryManager
         {
             string ret = "Found: " + Convert.ToString(m_MovieList.Count) + "\r\n";
 
-            foreach (IMDBSearchResult ar in m_MovieList)
+            foreach (IMDBSearchResult result in m_MovieList)
             {
-                ret = ret + ar.MovieName + " " + ar.Link + "\r\n";
+                ret = ret + result.MovieName + " " + result.Link + "\r\n";
             }
             return ret;
         }

@@ -611,21 +611,21 @@ namespace DVDLibraryManager
             {
                 // The key is absent when Media Center has no movie folders configured. The result
                 // is then an empty list, including no standard locations.
-                RegistryKey currentUser = Registry.CurrentUser.OpenSubKey(
+                RegistryKey movieFoldersKey = Registry.CurrentUser.OpenSubKey(
                     "Software\\Microsoft\\Windows\\CurrentVersion\\Media Center\\MediaFolders\\Movie");
 
-                if (currentUser != null)
+                if (movieFoldersKey != null)
                 {
-                    foreach (string value in currentUser.GetValueNames())
+                    foreach (string value in movieFoldersKey.GetValueNames())
                     {
-                        RegistryValueKind rvk = currentUser.GetValueKind(value);
+                        RegistryValueKind rvk = movieFoldersKey.GetValueKind(value);
 
                         // keys to be added start with "Folder" the code below adds only
                         // folders
                         if (rvk == RegistryValueKind.String && value.StartsWith("Folder"))
                         {
                             folderList.Add(
-                                (string)currentUser.GetValue(value));
+                                (string)movieFoldersKey.GetValue(value));
                         }
                     }
 
@@ -634,7 +634,7 @@ namespace DVDLibraryManager
                     //
                     folderList.Add(Environment.GetEnvironmentVariable("USERPROFILE") + "\\Videos");
                     folderList.Add(Environment.GetEnvironmentVariable("PUBLIC") + "\\Videos");
-                    currentUser.Close();
+                    movieFoldersKey.Close();
                 }
             }
             catch (System.Security.SecurityException ex)
