@@ -611,12 +611,6 @@ namespace DVDLibraryManager
 
         private void DVDDetails_DragOver(object sender, DragEventArgs e)
         {
-            string[] commands = e.Data.GetFormats();
-            string allformats = "";
-            foreach (string s in commands)
-            {
-                allformats += ";" + s;
-            }
             // Accepts file drops and HTML drops.
             if (e.Data.GetDataPresent(DataFormats.FileDrop) || e.Data.GetDataPresent(DataFormats.Html))
             {

@@ -414,11 +414,7 @@ namespace DVDLibraryManager
 		{
 			try
 			{
-                // colorIndex and displayFormat are computed but not used. ProgressPercentage
-                // carries the number of movies found so far, not a percentage.
-                int colorIndex = e.ProgressPercentage % 3;
-                string displayFormat = new string('.', colorIndex + 1);
-
+                // ProgressPercentage carries the number of movies found so far, not a percentage.
                 btnCancelRefresh.Text = " Click here to stop scanning or press Escape! Found " + System.Convert.ToString(e.ProgressPercentage) + " movies ";
 
 			}

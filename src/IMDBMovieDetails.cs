@@ -164,7 +164,7 @@ namespace DVDLibraryManager
                             }
                         }
                     }
-                    else if (el.TagName == "P" && el.InnerText != null && el.Parent != null && el.Parent != null && el.Parent.OuterHtml.Contains("overview-top"))
+                    else if (el.TagName == "P" && el.InnerText != null && el.Parent != null && el.Parent.OuterHtml.Contains("overview-top"))
                     {
                         m_PlotOutline = el.InnerText;
                     }
@@ -265,10 +265,6 @@ namespace DVDLibraryManager
                 runtime = runtime.Replace("Runtime:", "");
                 runtime = GetFirstNumber(runtime);                    
             }
-            // Trim returns a new string and its result is discarded, so the value is returned as
-            // is.
-            runtime.Trim();
-            
             return runtime;
         }
 
